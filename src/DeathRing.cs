@@ -4,5 +4,6 @@ public class DeathRing : MonoBehaviour {
 
     private void OnTriggerEnter2D() {
         Debug.Log("Player has been failed");
+        GameControl.fail = true;
     }
 }
