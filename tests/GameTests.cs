@@ -31,8 +31,8 @@ public class GameTests {
     [InlineData("play pass pass coin coin coin miss rechance coin coin coin miss",
         "fail sound plays\nrechance panel shown", "rechance panel hidden\ncoins: 0", "fail sound plays\ndeath panel shown")]
     public void WordsShowTheirEffects(string words, params string[] expected) {
-        var output = Play(words);
-        Assert.All(expected, e => Assert.Contains(e, output));
+        Play(words);
+        Assert.All(expected, e => Assert.Contains(e, output.ToString()));
     }
 
     [Fact]
