@@ -2,23 +2,23 @@ using UnityEngine;
 
 public class RingPos : MonoBehaviour {
     public GameObject[] CoinPrefab;
-    float temp;
-    float tempscale;
-    Vector3 tem;
-    Vector3 temscale;
+    float height;
+    float size;
+    Vector3 position;
+    Vector3 scale;
     void Start() {
         Instantiate(CoinPrefab[Random.Range(0,CoinPrefab.Length)],transform);
-        temscale = transform.localScale;
-        tem.x = transform.position.x;
-        temp = Random.Range(-3, 4);
-        tem.y = temp;
-        transform.position = tem;
+        scale = transform.localScale;
+        position.x = transform.position.x;
+        height = Random.Range(-3, 4);
+        position.y = height;
+        transform.position = position;
 
-        if (temp > 1) {
-            tempscale = Random.Range(1f, 2f);
-            temscale.x = tempscale;
-            temscale.y = tempscale;
+        if (height > 1) {
+            size = Random.Range(1f, 2f);
+            scale.x = size;
+            scale.y = size;
         }
-        transform.localScale = temscale;
+        transform.localScale = scale;
     }
 }
