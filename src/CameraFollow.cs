@@ -1,16 +1,16 @@
 using UnityEngine;
 
 public class CameraFollow : MonoBehaviour {
-    Vector3 temp;
+    Vector3 target;
     public bool canmove;
 
     void Update() {
         if (canmove) {
-            temp.x += 6f;
+            target.x += 6f;
             canmove = false;
         }
 
-        if (transform.position.x < temp.x) {
+        if (transform.position.x < target.x) {
             transform.Translate(Vector3.right * Time.deltaTime * 4);
         }
     }
