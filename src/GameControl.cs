@@ -12,7 +12,7 @@ public class GameControl : MonoBehaviour {
     public CameraFollow cam;
     public int ChanceRemaining;
     public int CoinNeeded;
-    int temp;
+    int partX;
     public GameObject RechanceObject;
     public GameObject scoreDeath;
     public GameObject motivateobject;
@@ -29,14 +29,14 @@ public class GameControl : MonoBehaviour {
         hastouched = false;
         rechance = false;
         ShowScorePanel = false;
-        temp = 0;
+        partX = 0;
     }
 
     void Update() {
         if (pass) {
             cam.canmove = true;
-            temp = temp + 6;
-            Instantiate(gamepartPrefab, new Vector3((float)temp, 0, 0), Quaternion.identity);
+            partX = partX + 6;
+            Instantiate(gamepartPrefab, new Vector3(partX, 0, 0), Quaternion.identity);
             passsound.Play();
             pass = !pass;
             Invoke("calltouch", 1);
